@@ -52,6 +52,7 @@ namespace VolumeHelper
             Properties.UserSetting.Default.LowPowerWarnning = switchButton_LowPowerWarnning.Value;
             Properties.UserSetting.Default.LowPowerLevel = integerInput_lowpowerlevel.Value;
             Properties.UserSetting.Default.ShowPowerlineInfo = switchButton_ShowWhenPowerlinechanged.Value;
+            Properties.UserSetting.Default.AtuoShutdown = switchButton_AtuoShutdown.Value;
             Properties.UserSetting.Default.ShutdownLevel = integerInput_shutdownlevel.Value;
             Properties.UserSetting.Default.TimeBeforeShutdowm = integerInput_CountdownSeconds.Value;
             Properties.UserSetting.Default.lowpower_frequence = integerInput_lowpower_frequence.Value;
