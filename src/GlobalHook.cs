@@ -37,6 +37,7 @@ namespace VolumeHelper
             _context = SynchronizationContext.Current;
             _proc = HookCallback;
             _hook = SetWindowsHookEx(_hookType, _proc, Marshal.GetHINSTANCE(typeof(GlobalHook).Module), 0);
+            System.Windows.Forms.Application.ApplicationExit += (sender, e) => UnhookWindowsHookEx(_hook);   //程序退出时卸下钩子
         }
 
         private IntPtr HookCallback(int nCode, IntPtr wParam, IntPtr lParam)

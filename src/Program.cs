@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace VolumeHelper
@@ -12,7 +13,11 @@ namespace VolumeHelper
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.Run(new BackStage());
+            BackStage backStage = new BackStage();
+            //Mono 的 NotifyIcon(IContainer) 不加入 components，不随窗体释放，退出后才终结时会出错：随窗体释放它
+            backStage.Disposed += (sender, e) =>
+                ((NotifyIcon)typeof(BackStage).GetField("ICON", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(backStage)).Dispose();
+            Application.Run(backStage);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -98,21 +97,15 @@ public class App
 
     public static bool Level(float level) { return Math.Abs(Volume.MasterVolumeLevelScalar - level) < 0.001f; }
 
-    //默认值，存盘（Mono 的 Reset 之后存 Keys 会出错）
-    static void Defaults(ApplicationSettingsBase settings)
-    {
-        foreach (SettingsProperty p in settings.Properties)
-            settings[p.Name] = new SettingsPropertyValue(p).PropertyValue;
-        settings.Save();
-    }
-
-    /// <summary>每个测试从默认设置、一半音量、接通电源开始</summary>
+    /// <summary>每个测试像新用户一样从默认设置开始，一半音量，接通电源</summary>
     public static void Reset()
     {
         Ui(() =>
         {
-            Defaults(Settings);
-            Defaults(VolumeHelper.Properties.scheduledtask.Default);
+            foreach (string config in Directory.GetFiles(Dir, "user.config", SearchOption.AllDirectories))
+                File.Delete(config);
+            Settings.Reload();
+            VolumeHelper.Properties.scheduledtask.Default.Reload();
             Volume.Mute = false;
             Volume.MasterVolumeLevelScalar = 0.5f;
             BackStage.MainInfo_form.Close();

@@ -35,6 +35,7 @@ public class SettingFormTests : IDisposable
         Settings.Circumstance = 1;
         Settings.CapsLockShow_time = 9;
         Settings.Save();
+        Settings.Reload();
         Open();
         Assert.Equal(7, Control<Slider>("slider_KeyVolumeStep").Value);
         Assert.True(Control<RadioButton>("radioButton_publicroom").Checked);

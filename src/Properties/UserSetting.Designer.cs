@@ -9,7 +9,6 @@ namespace VolumeHelper.Properties {
     using System.Configuration;
     
     
-    // 用户设置：快捷键、鼠标、工作环境、电源和显示
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     internal sealed partial class UserSetting : ApplicationSettingsBase {

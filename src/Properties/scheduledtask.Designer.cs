@@ -9,7 +9,6 @@ namespace VolumeHelper.Properties {
     using System.Configuration;
     
     
-    // 计划任务：四个任务的开关、时间和要做的事
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     internal sealed partial class scheduledtask : ApplicationSettingsBase {

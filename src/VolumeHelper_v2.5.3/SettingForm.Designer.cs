@@ -285,7 +285,6 @@ namespace VolumeHelper {
             this.tabPage_power.Controls.AddRange(new Control[] {
             this.flowLayoutPanel8});
             this.label16.Text = "样式";
-            this.listView_MainInfoFrm_style.HideSelection = false;
             this.listView_MainInfoFrm_style.View = View.List;
             this.listView_MainInfoFrm_style.Items.AddRange(new ListViewItem[] {
             new ListViewItem("经典"),
@@ -348,7 +347,6 @@ namespace VolumeHelper {
             this.radioButton_numshowinS,
             this.integerInput_numshowtime});
             this.label21.Text = "样式";
-            this.listView_KeyStateFrm_style.HideSelection = false;
             this.listView_KeyStateFrm_style.View = View.List;
             this.listView_KeyStateFrm_style.Items.AddRange(new ListViewItem[] {
             new ListViewItem("经典"),

@@ -107,6 +107,7 @@ typedef struct { int32_t x, y; uint32_t mouseData, flags, time; uintptr_t dwExtr
 static HOOKPROC keyboard_proc, mouse_proc;     /* WH_KEYBOARD_LL = 13, WH_MOUSE_LL = 14 */
 static intptr_t keyboard_hook, mouse_hook, hooks_made;
 static pthread_t reader_thread;
+static XRecordContext context;
 static int reader_started, alt_held;
 
 /* X 的键符号和 Windows 的虚拟键码 */
@@ -172,7 +173,6 @@ static void *reader(void *arg)
     Display *ctrl = XOpenDisplay(NULL), *data = XOpenDisplay(NULL);
     XRecordClientSpec clients = XRecordAllClients;
     XRecordRange *range;
-    XRecordContext context;
     if (!ctrl || !data) {
         fprintf(stderr, "user32 stand-in: no X display, global hooks get no input\n");
         return NULL;
@@ -182,7 +182,10 @@ static void *reader(void *arg)
     range->device_events.last = ButtonRelease;
     context = XRecordCreateContext(ctrl, 0, &clients, 1, &range, 1);
     XSync(ctrl, False);
-    XRecordEnableContext(data, context, on_record, (XPointer)ctrl);
+    XRecordEnableContext(data, context, on_record, (XPointer)ctrl);   /* 直到两个钩子都卸下 */
+    XRecordFreeContext(ctrl, context);
+    XCloseDisplay(data);
+    XCloseDisplay(ctrl);
     return NULL;
 }
 
@@ -202,10 +205,17 @@ void *SetWindowsHookEx(int id, HOOKPROC proc, void *module, uint32_t thread)
 
 int UnhookWindowsHookEx(void *hook)
 {
+    Display *d;
     if ((intptr_t)hook == keyboard_hook)
         keyboard_proc = NULL;
     if ((intptr_t)hook == mouse_hook)
         mouse_proc = NULL;
+    if (reader_started && !keyboard_proc && !mouse_proc && (d = XOpenDisplay(NULL))) {
+        XRecordDisableContext(d, context);       /* 读线程结束，不拖住程序退出 */
+        XCloseDisplay(d);
+        pthread_join(reader_thread, NULL);
+        reader_started = 0;
+    }
     return 1;
 }
 
