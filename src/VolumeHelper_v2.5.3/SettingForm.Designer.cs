@@ -461,7 +461,7 @@ namespace VolumeHelper {
             this.linkLabel1.AutoSize = true;
             this.linkLabel1.Text = "项目主页";
             this.linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
-            this.label24.Text = "音量快捷助手 v2.5.3\n用快捷键和鼠标快速调节音量";
+            this.label24.Text = "音量快捷助手 v2.5.3";
             this.label25.Text = "作者邮箱（点击复制）";
             this.flowLayoutPanel15.Dock = DockStyle.Fill;
             this.flowLayoutPanel15.FlowDirection = FlowDirection.TopDown;
