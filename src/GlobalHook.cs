@@ -21,12 +21,6 @@ namespace VolumeHelper
             _hookType = hookType;
         }
 
-        ~GlobalHook()
-        {
-            if (_hook != IntPtr.Zero)
-                UnhookWindowsHookEx(_hook);
-        }
-
         /// <summary>
         /// 安装钩子
         /// </summary>

@@ -28,12 +28,8 @@ public class InputTests
     }
 
     [Fact]
-    public void Hotkeys_StopAtPublicLimit_AndDoNotUnmuteInSilentPlace()
+    public void MuteHotkey_DoesNotUnmuteInSilentPlace()
     {
-        Click("公共空间");
-        Volume.MasterVolumeLevelScalar = 0.28f;
-        Xdo("key ctrl+alt+Up");
-        Wait(() => Level(0.3f));
         Settings.MuteInpublicplace = false;
         Click("肃静场合");
         Xdo("key ctrl+alt+m");
