@@ -59,8 +59,8 @@ public class TrayMenuTests
     [Fact]
     public void PowerInfo_ShowsStatusFromGetSystemPowerStatus()
     {
+        Settings.LowPowerWarnning = false;
         Power(false, 50);
-        System.Threading.Thread.Sleep(700);
         Click("查看电量信息");
         Assert.Equal("使用电池  电量 50%", Ui(() => Field<Label>(BackStage.MainInfo_form, "label_info").Text));
         Assert.True(Ui(() => BackStage.MainInfo_form.Visible));

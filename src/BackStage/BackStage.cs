@@ -139,6 +139,7 @@ namespace VolumeHelper
         }
         private void 显示电量信息ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            Histor_PowerSataus = Win32PowerManager.GetSystemPowerStatus();
             try
             {
                 MainInfo_form.ShowPowerInformation(Histor_PowerSataus.BatteryLifePercent, Histor_PowerSataus.ACLineStatus == ACLineStatus.Online, (byte)Histor_PowerSataus.BatteryFlag);
