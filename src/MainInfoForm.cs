@@ -39,7 +39,7 @@ namespace VolumeHelper
         {
             label_info.Text = string.Format("{0}  电量 {1}{2}", online ? "已接通电源" : "使用电池",
                 percent == 255 ? "未知" : percent + "%",
-                batteryFlag == 2 || batteryFlag == 4 ? "\n电量低，请接通电源" : string.Empty);
+                batteryFlag == (byte)BackStage.BatteryFlag.Low || batteryFlag == (byte)BackStage.BatteryFlag.Critical ? "\n电量低，请接通电源" : string.Empty);
             ShowInformation(percent == 255 ? 0 : percent);
         }
 

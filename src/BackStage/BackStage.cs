@@ -19,8 +19,8 @@ namespace VolumeHelper
         public static CoreAudioApi.MMDevice AudioDevice;       //音频控制设备
         public static MainInfoForm MainInfo_form = new MainInfoForm();
         public static bool NeedShutdown = false;
-        public static bool Capslock = Convert.ToBoolean(1 & GetKeyState(0x14));
-        public static bool Numlock = Convert.ToBoolean(1 & GetKeyState(0x90));
+        public static bool Capslock = Convert.ToBoolean(1 & GetKeyState((int)Keys.Capital));
+        public static bool Numlock = Convert.ToBoolean(1 & GetKeyState((int)Keys.NumLock));
         private MouseHook _mouseHook;
         private KeyboardHook _keyboardHook;
         public static AutoshutdownCheck AutoShutdowm_form;
@@ -190,8 +190,8 @@ namespace VolumeHelper
                 MainInfo_form.Disapear(10);
             } catch { }
             if (e.KeyCode == Keys.Capital || e.KeyCode == Keys.NumLock) {
-                Capslock = Convert.ToBoolean(1 & GetKeyState(0x14));
-                Numlock = Convert.ToBoolean(1 & GetKeyState(0x90));
+                Capslock = Convert.ToBoolean(1 & GetKeyState((int)Keys.Capital));
+                Numlock = Convert.ToBoolean(1 & GetKeyState((int)Keys.NumLock));
                 ShowKeyState(Capslock, Numlock, e);
             }
         }
@@ -459,11 +459,11 @@ namespace VolumeHelper
                     timer_powerwarning.Enabled = true;
                     timer_powerwarning.Interval = Properties.UserSetting.Default.lowpower_frequence * 60000;
                     try {
-                        MainInfo_form.ShowPowerInformation(Histor_PowerSataus.BatteryLifePercent, false, 2);
+                        MainInfo_form.ShowPowerInformation(Histor_PowerSataus.BatteryLifePercent, false, (byte)BatteryFlag.Low);
                         MainInfo_form.Disapear(30);
                     } catch {
                         MainInfo_form = new MainInfoForm();
-                        MainInfo_form.ShowPowerInformation(Histor_PowerSataus.BatteryLifePercent, false, 2);
+                        MainInfo_form.ShowPowerInformation(Histor_PowerSataus.BatteryLifePercent, false, (byte)BatteryFlag.Low);
                         MainInfo_form.Disapear(30);
                     }
                 }
