@@ -120,6 +120,6 @@ namespace VolumeHelper
     public class HotkeyInput
     {
         public string display;
-        public System.Windows.Forms.Keys hotkey;
+        public Keys hotkey;
     }
 }

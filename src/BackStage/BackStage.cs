@@ -36,8 +36,8 @@ namespace VolumeHelper
             public byte Reserved1;
             public int BatteryLifeTime;
             public int BatteryFullLifeTime;
-            int n;
-            public int BatteryPercent { get { return n; } set { n = value; } }
+            int batteryPercent;
+            public int BatteryPercent { get { return batteryPercent; } set { batteryPercent = value; } }
         }
         public enum ACLineStatus : byte {
             Offline     = 0,    //未插入        
